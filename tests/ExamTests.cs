@@ -47,6 +47,9 @@ public class ExamTests
 		exam.AnswerTable[7].GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
 			.Invoke(exam.AnswerTable[7], new object[] { EventArgs.Empty });
 		Assert.Same(exam.AnswerTable[7], clicked);
+		Assert.False(exam.AnswerTable[0].Bounds.IntersectsWith(exam.AnswerTable[5].Bounds));
+		exam.Dispose();
+		Assert.True(exam.AnswerTable[29].IsDisposed);
 
 		ExamObj sheet = new ExamObj();
 		sheet.InitalExamObj(30);

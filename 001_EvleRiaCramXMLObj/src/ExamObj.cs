@@ -121,9 +121,9 @@ namespace EvleRia.CramXMLObj
 						AnswerTable[i] = new PictureBox() ; 
 						AnswerTable[i].Size = new System.Drawing.Size(50, 30);
 						AnswerTable[i].Cursor = System.Windows.Forms.Cursors.Hand;
-						// Left depends only on row, e.g. row 2 gives 40 + 2*60 = 160; Top is never
-						// set.
+						// Each pass is a line of five tiles, e.g. row 2 of pass 1 gives Left 160, Top 40.
 						AnswerTable[i].Left = 40 + System.Convert.ToInt32(row)*60;
+						AnswerTable[i].Top = System.Convert.ToInt32(col)*40;
 						AnswerTable[i].Tag = i;					
 						AnswerTable[i].Click += new System.EventHandler(e.Invoke);
 						AnswerTable[i++].Show();
@@ -132,13 +132,14 @@ namespace EvleRia.CramXMLObj
 			}
 		}
 		/// <summary>
-		/// Assumes PopulatePicBox filled every tile up to NumOfQuestion; a null tile throws here.
+		/// Frees the tiles that PopulatePicBox built; questions past 30 have none.
 		/// </summary>
 		public void Dispose()
 		{
 			for (int i = 0; i<NumOfQuestion ;i++)
 			{
-				AnswerTable[i].Dispose();
+				if (AnswerTable[i] != null)
+					AnswerTable[i].Dispose();
 				// This is GC'ing memory for questions we are going to 
 				// populate the next time the user takes an exam
 				QuestionArray[i] = null;
