@@ -28,8 +28,9 @@ public class LoaderTests
 		File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RegisterDLL.exe"), file);
 
 		SuperLoader.Loader loader = new SuperLoader.Loader(dir);
-		Assembly a = loader.LoadAssembly(file);
-		Assert.Equal("RegisterDLL", a.GetName().Name);
+		AssemblyName a = loader.LoadAssembly(file);
+		Assert.Equal("RegisterDLL", a.Name);
+		Assert.DoesNotContain(AppDomain.CurrentDomain.GetAssemblies(), x => x.GetName().Name == "RegisterDLL");
 		loader.Unload();
 		Assert.Throws<AppDomainUnloadedException>(() => loader.LoadAssembly(file));
 	}

@@ -71,7 +71,7 @@ namespace SuperLoader
 
         // load assemlby.  uses a shell class to actually do the dynamic loading because it has
         // to create a proxy to breach the appdomain walls...
-		public Assembly LoadAssembly(string filename)	{
+		public AssemblyName LoadAssembly(string filename)	{
 			return remoteLoader.LoadAssembly(filename);
 		}
 

@@ -11,15 +11,15 @@ namespace SuperLoaderInterface
 
 		/// <summary>
 		/// LoadFrom resolves dependencies from the file's own folder as well as the domain's
-		/// probing paths.
+		/// probing paths. Only the name goes back, so the assembly stays in this domain.
 		/// </summary>
-		public Assembly LoadAssembly(string fullname)		{
+		public AssemblyName LoadAssembly(string fullname)		{
 
 			string dir = Path.GetDirectoryName(fullname);
 			string name = Path.GetFileNameWithoutExtension(fullname);
 
 			Assembly a = Assembly.LoadFrom(fullname );
-			return a;
+			return a.GetName();
 
 		}
 	}
