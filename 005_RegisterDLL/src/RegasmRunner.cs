@@ -35,7 +35,11 @@ namespace RegisterDLL
 				proc.Start();
 				}
 			
-				catch{}
+				catch(Exception e)
+				{
+					Console.Error.WriteLine(e.Message);
+					Environment.ExitCode = 1;
+				}
 				finally{}
 
 
