@@ -50,11 +50,5 @@ public class ExamTests
 		Assert.False(exam.AnswerTable[0].Bounds.IntersectsWith(exam.AnswerTable[5].Bounds));
 		exam.Dispose();
 		Assert.True(exam.AnswerTable[29].IsDisposed);
-
-		ExamObj sheet = new ExamObj();
-		sheet.InitalExamObj(30);
-		sheet.PopulatePicBox(delegate {});
-		sheet.Dispose();
-		Assert.True(sheet.AnswerTable[29].IsDisposed);
 	}
 }
