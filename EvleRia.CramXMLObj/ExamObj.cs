@@ -122,13 +122,12 @@ namespace EvleRia.CramXMLObj
 						AnswerTable[i].Size = new System.Drawing.Size(50, 30);
 						AnswerTable[i].Cursor = System.Windows.Forms.Cursors.Hand;
 						// Each pass is a line of five tiles, e.g. row 2 of pass 1 gives Left 160, Top 40.
-						AnswerTable[i].Left = 40 + System.Convert.ToInt32(row)*60;
-						AnswerTable[i].Top = System.Convert.ToInt32(col)*40;
+						AnswerTable[i].Left = 40 + row*60;
+						AnswerTable[i].Top = col*40;
 						AnswerTable[i].Tag = i;					
-						AnswerTable[i].Click += new System.EventHandler(e.Invoke);
+						AnswerTable[i].Click += e;
 						AnswerTable[i++].Show();
 					}
-				row = 0;
 			}
 		}
 		/// <summary>
