@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.IO;
 
 namespace SuperLoaderInterface
 {
@@ -13,13 +12,9 @@ namespace SuperLoaderInterface
 		/// LoadFrom resolves dependencies from the file's own folder as well as the domain's
 		/// probing paths. Only the name goes back, so the assembly stays in this domain.
 		/// </summary>
-		public AssemblyName LoadAssembly(string fullname)		{
+		public AssemblyName LoadAssembly(string filename)		{
 
-			string dir = Path.GetDirectoryName(fullname);
-			string name = Path.GetFileNameWithoutExtension(fullname);
-
-			Assembly a = Assembly.LoadFrom(fullname );
-			return a.GetName();
+			return Assembly.LoadFrom(filename).GetName();
 
 		}
 	}
