@@ -40,7 +40,6 @@ namespace RegisterDLL
 					Console.Error.WriteLine(e.Message);
 					Environment.ExitCode = 1;
 				}
-				finally{}
 
 
 				proc.Close();
